@@ -1,0 +1,121 @@
+namespace SDK.Api
+{
+
+    using SDK.Common;
+    using System;
+    using UnityEngine;
+
+    /// <summary>
+    /// Passes itself to the factory as the listener, so native callbacks come back through the
+    /// IAdListener methods below and are raised as events.
+    /// </summary>
+    public class InterstitialAdControl : IAdListener
+	{
+
+		private IntertitialAdClient client;
+		
+		/// <summary>
+		/// Events start with an empty delegate, so raising them with no subscribers never throws.
+		/// </summary>
+		public event EventHandler<AdListenerEventAgr> AdLoaded = delegate { };
+
+        public event EventHandler<AdListenerEventAgr> AdError = delegate { };
+
+        public event EventHandler<AdListenerEventAgr> AdDismissed = delegate { };
+		
+		public InterstitialAdControl()
+		{
+			client = SDKClientFactory.GetIAdClient(this);
+		}
+
+		/// <summary>
+		/// Must be called before loading if callbacks are wanted; the constructor does not register
+		/// the listener.
+		/// </summary>
+		public void setAdListener()
+		{
+			
+			client.setAdListener();
+			
+		}
+
+		public void loadAds(string param)
+		{
+			client.loadAds(param);
+		}
+		public void loadTimeAds()
+		{
+			client.loadAds();
+		}
+
+		public void showTimeAds()
+		{
+			client.showAds();
+		}
+
+		/// <summary>
+		/// Despite the name this only shows, the same as showTimeAds.
+		/// </summary>
+		public void LoadAndShowTimeAds()
+		{
+			client.showAds();
+		}
+
+		public void loadAndShowAds(string param)
+		{
+			client.loadAndShowAds(param);
+		}
+
+		public void showAds(string param)
+		{
+			client.showAds(param);
+		}
+		public void showTest(string str)
+		{
+			client.showTest(str);
+		}
+		public void addDeviceTest(string str)
+		{
+			client.addDeviceTest(str);
+		}
+
+        /// <summary>
+        /// adsType is always empty here, so handlers that log it print nothing; param carries the
+        /// placement string given when loading.
+        /// </summary>
+        void IAdListener.onLoaded(string param1)
+        {
+            AdListenerEventAgr e = new AdListenerEventAgr
+            {
+                adsType = string.Empty,
+                param = param1,
+                error = string.Empty
+            };
+            AdLoaded(this, e);
+        }
+
+        void IAdListener.onError(string param1, string error1)
+        {
+            AdListenerEventAgr e = new AdListenerEventAgr
+            {
+                adsType = string.Empty,
+                param = param1,
+                error = error1
+            };
+            AdError(this, e);
+        }
+
+        void IAdListener.onDismissed(string param1)
+        {
+            AdListenerEventAgr e = new AdListenerEventAgr
+            {
+                adsType = string.Empty,
+                param = param1,
+                error = string.Empty
+            };
+            AdDismissed(this, e);
+        }
+    }
+
+	
+}

@@ -1,0 +1,58 @@
+namespace SDK.Common
+{
+	using UnityEngine;
+
+	internal class DummyAdClient : IntertitialAdClient
+	{
+
+		private IAdListener listener;
+
+		public DummyAdClient(IAdListener listener)
+		{
+			this.listener = listener;
+			Debug.Log("Created DummyAdClient");
+		}
+
+		public void setAdListener()
+		{
+			Debug.Log("Dummy set ads listener");
+		}
+
+		public void loadAds(string param)
+		{
+			Debug.Log("Dummy load ad with activity, param = " + param);
+			
+		}
+
+		public void loadAds()
+		{
+			Debug.Log("Dummy load ad with activity, param = Time_ads ");
+			
+		}
+
+		public  void loadAndShowAds(string param)
+		{
+			Debug.Log("Dummy load & show ad with activity, param = " + param);
+
+		}
+
+		public void showAds()
+		{
+			Debug.Log("Dummy show ad with activity, param = Time_ads");
+
+		}
+		public void showAds(string param)
+		{
+			Debug.Log("Dummy show ad with activity, param = " + param);
+		}
+		public void showTest(string str)
+		{
+			Debug.Log("Dummy " + str);
+		}
+		public void addDeviceTest(string str)
+		{
+			Debug.Log("Dummy add device test " + str);
+		}
+	}
+
+}
