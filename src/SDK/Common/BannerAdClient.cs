@@ -1,0 +1,10 @@
+namespace SDK.Common
+{
+	public interface BannerAdClient
+	{
+		void showBanner(int position);
+
+		void hideBanner();
+	}
+
+}
