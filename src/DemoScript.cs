@@ -82,7 +82,7 @@ public class DemoScript : MonoBehaviour {
 
     public void OnClickMoregame(string url)
     {
-
+        Application.OpenURL("market://details?id=" + url);
     }
 
     void Awake()

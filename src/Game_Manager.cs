@@ -83,6 +83,7 @@ public class Game_Manager : MonoBehaviour {
     }
     // Use this for initialization
     void Start () {
+        interAdControl = new InterstitialAdControl();
         AudioControl.Instance.StopSound("menu1");
         pn_phone.SetActive(true);
         pn_music.SetActive(false);
@@ -359,8 +360,6 @@ public class Game_Manager : MonoBehaviour {
         }
         else  if (PlayerPrefs.GetInt("time_call") == 5)
         {
-            // interAdControl is never assigned in this class, so this call depends on it being set
-            // elsewhere.
             interAdControl.loadAndShowAds("game_over");
         }
     }

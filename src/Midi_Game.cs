@@ -223,13 +223,13 @@ public InterstitialAdControl interAdControl;
 	// Update is called once per frame
 		void Start()
 	{
-		
+		interAdControl = new InterstitialAdControl();
 	}
 	void Update () {
 		
 	}
     public void click_moregame(string a)
 	{
-		
+		Application.OpenURL("market://details?id=" + a);
 	}
 }

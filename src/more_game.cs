@@ -13,6 +13,6 @@ public class more_game : MonoBehaviour {
 	}
     public void click_moregame(string url)
 	{
-		
+		Application.OpenURL("market://details?id=" + url);
 	}
 }

@@ -81,6 +81,11 @@ namespace UnityEngine
             return (T)(object)components.Find(c => c is T);
         }
 
+        public T[] GetComponents<T>()
+        {
+            return components.FindAll(c => c is T).ConvertAll(c => (T)(object)c).ToArray();
+        }
+
         /// <summary>
         /// Looks on this object first, then down through its children.
         /// </summary>

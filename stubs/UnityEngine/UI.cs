@@ -1,5 +1,5 @@
-// Stand-in for Unity's UI components and scene loading: a text or sprite set and a scene loaded are
-// logged, since that is what a player would see.
+// Stand-in for Unity's UI components and scene loading: a text or sprite that changes and a scene
+// loaded are logged, since that is what a player would see.
 namespace UnityEngine.UI
 {
     using System;
@@ -16,8 +16,11 @@ namespace UnityEngine.UI
             get { return current; }
             set
             {
-                current = value;
-                Debug.Log("Sprite " + name + ": " + (value == null ? "none" : value.name));
+                if (value != current)
+                {
+                    current = value;
+                    Debug.Log("Sprite " + name + ": " + (value == null ? "none" : value.name));
+                }
             }
         }
     }
@@ -31,8 +34,11 @@ namespace UnityEngine.UI
             get { return current; }
             set
             {
-                current = value;
-                Debug.Log("Text " + name + ": " + value);
+                if (value != current)
+                {
+                    current = value;
+                    Debug.Log("Text " + name + ": " + value);
+                }
             }
         }
     }

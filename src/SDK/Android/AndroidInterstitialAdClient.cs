@@ -14,13 +14,15 @@ namespace SDK.Android
         private AndroidJavaClass adSetting;
         private IAdListener listener;
 
-        /// <summary>
-        /// Only the listener is set here; activity, ads and adSetting are not assigned in this
-        /// class.
-        /// </summary>
         public AndroidInterstitialAdClient(IAdListener listener)
 		{
 			this.listener = listener;
+
+            AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+
+            ads = new AndroidJavaClass("baby.phone.AdConfig");
+            adSetting = ads;
 		}
 
 		/// <summary>

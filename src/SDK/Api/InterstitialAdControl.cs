@@ -54,10 +54,11 @@ namespace SDK.Api
 		}
 
 		/// <summary>
-		/// Despite the name this only shows, the same as showTimeAds.
+		/// Loads the time ad, then shows it.
 		/// </summary>
 		public void LoadAndShowTimeAds()
 		{
+			client.loadAds();
 			client.showAds();
 		}
 

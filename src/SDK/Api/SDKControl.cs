@@ -102,11 +102,12 @@ namespace SDK.Api
         }
 
         /// <summary>
-        /// Only stores the package name in packagename; nothing here opens a store page.
+        /// Stores the package name in packagename and opens the game's store page.
         /// </summary>
         public void RateGame()
         {
             packagename = GetPackageName();
+            Application.OpenURL("market://details?id=" + packagename);
         }
 
         /// <summary>
