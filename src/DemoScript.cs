@@ -44,9 +44,8 @@ public class DemoScript : MonoBehaviour {
 
         interAdControl.AdLoaded += HandleAdLoaded;
         interAdControl.AdError += onAdError;
-        // Only a non-empty list is checked, yet entries 0 to 2 are read, so the list is expected
-        // to hold at least three apps.
-        if (ConstantSdk.listMoreApp != null && ConstantSdk.listMoreApp.Count>0)
+        // Entries 0 to 2 are read, so a list of fewer than three apps falls back to the default pages.
+        if (ConstantSdk.listMoreApp != null && ConstantSdk.listMoreApp.Count>2)
         {
             StartCoroutine(DisplayMoregame(ConstantSdk.listMoreApp[0].icon,btn_mg1));
             StartCoroutine(DisplayMoregame(ConstantSdk.listMoreApp[1].icon,btn_mg2));

@@ -15,13 +15,22 @@ public class SdkTests : SceneTest
     [Fact]
     public void DemoStartLogsRatingAndWiresTheFallbackButtons()
     {
-        Load();
-        Assert.Contains("Không ép rate", log);
         string[] fallback = { "com.example.games.mazeone", "com.example.games.herotwo", "com.example.games.forestthree" };
-        for (int i = 1; i <= 3; i++)
+        // No more-apps list, then one of two apps, too few for the three buttons.
+        for (int count = 0; count <= 2; count += 2)
         {
-            Get<Button>("btn_mg" + i).onClick.Invoke();
-            Assert.Contains("Open URL market://details?id=" + fallback[i - 1], log);
+            for (int i = 0; i < count; i++)
+            {
+                ConstantSdk.listMoreApp.Add(new MoreApp { icon = "icon" + i + ".png", url = "com.example.app" + i });
+            }
+            log.Clear();
+            Load();
+            Assert.Contains("Không ép rate", log);
+            for (int i = 1; i <= 3; i++)
+            {
+                Get<Button>("btn_mg" + i).onClick.Invoke();
+                Assert.Contains("Open URL market://details?id=" + fallback[i - 1], log);
+            }
         }
     }
 
