@@ -67,14 +67,19 @@ public class DemoScript : MonoBehaviour {
         
     }
     /// <summary>
-    /// Downloads an icon and turns it into a sprite with its pivot at the bottom-left corner.
+    /// Downloads an icon and turns it into a sprite with its pivot at the bottom-left corner; a failed
+    /// download leaves the image as it was.
     /// </summary>
     IEnumerator DisplayMoregame(string url, Image img)
     {
         WWW www = new WWW(url);
         yield return www;
-       img.GetComponent<Image>().sprite = Sprite.Create(www.texture, new Rect(0.0f, 0.0f, www.texture.width, www.texture.height), Vector2.zero);
-        Debug.Log("Lay dc data anh");
+        if (string.IsNullOrEmpty(www.error))
+        {
+            img.GetComponent<Image>().sprite = Sprite.Create(www.texture, new Rect(0.0f, 0.0f, www.texture.width, www.texture.height), Vector2.zero);
+            Debug.Log("Lay dc data anh");
+        }
+        www.Dispose();
 
         
     }

@@ -8,7 +8,7 @@ namespace UnityEngine
     using System.Collections.Generic;
     using System.Reflection;
 
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         public static readonly List<(string className, string method, object[] args)> calls = new List<(string, string, object[])>();
 
@@ -44,6 +44,13 @@ namespace UnityEngine
         public T Call<T>(string methodName, params object[] args)
         {
             return (T)(Record(methodName, args) ?? default(T));
+        }
+
+        /// <summary>
+        /// No Java reference is held, so there is nothing to release.
+        /// </summary>
+        public void Dispose()
+        {
         }
 
         public T GetStatic<T>(string fieldName)

@@ -67,19 +67,36 @@ namespace UnityEngine
     /// <summary>
     /// Reads the bytes at a file:// address or a path; a PNG's size comes from its header.
     /// </summary>
-    public class WWW
+    public class WWW : IDisposable
     {
         public Texture2D texture { get; private set; }
+
+        /// <summary>
+        /// Null after a download that worked, else why it failed; the texture is then empty.
+        /// </summary>
+        public string error { get; private set; }
 
         public WWW(string url)
         {
             string path = url.StartsWith("file://", StringComparison.Ordinal) ? new Uri(url).LocalPath : url;
-            texture = new Texture2D { name = Path.GetFileNameWithoutExtension(path), bytes = File.ReadAllBytes(path) };
+            texture = new Texture2D { name = Path.GetFileNameWithoutExtension(path) };
+            try
+            {
+                texture.bytes = File.ReadAllBytes(path);
+            }
+            catch (IOException e)
+            {
+                error = e.Message;
+            }
             if (texture.bytes.Length >= 24 && texture.bytes[1] == 'P' && texture.bytes[2] == 'N' && texture.bytes[3] == 'G')
             {
                 texture.width = ReadInt(texture.bytes, 16);
                 texture.height = ReadInt(texture.bytes, 20);
             }
+        }
+
+        public void Dispose()
+        {
         }
 
         private static int ReadInt(byte[] b, int at)

@@ -98,6 +98,8 @@ namespace SDK.Api
             AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             AndroidJavaObject Activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
             string str = Activity.Call<string>("getPackageName");
+            Activity.Dispose();
+            jc.Dispose();
             return str;
         }
 
