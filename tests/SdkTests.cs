@@ -16,8 +16,8 @@ public class SdkTests : SceneTest
     public void DemoStartLogsRatingAndWiresTheFallbackButtons()
     {
         string[] fallback = { "com.example.games.mazeone", "com.example.games.herotwo", "com.example.games.forestthree" };
-        // No more-apps list, then one of two apps, too few for the three buttons.
-        for (int count = 0; count <= 2; count += 2)
+        // No more-apps list, then a list of two apps, too few for the three buttons.
+        foreach (int count in new[] { 0, 2 })
         {
             for (int i = 0; i < count; i++)
             {
