@@ -126,7 +126,7 @@ public InterstitialAdControl interAdControl;
        
 		if (Advertisement.IsReady())
 		{
-             var options = new ShowOptions { resultCallback = HandleAdResult3 };
+             var options = new ShowOptions { resultCallback = HandleAdResult };
              Advertisement.Show("rewardedVideo", options);
         }else
         {
@@ -140,7 +140,7 @@ public InterstitialAdControl interAdControl;
     /// Refills only when the video was watched to the end. Skipped or failed videos leave the
     /// battery unchanged.
     /// </summary>
-    void HandleAdResult3(ShowResult result)
+    void HandleAdResult(ShowResult result)
     {
         if (result == ShowResult.Finished)
         {

@@ -84,34 +84,34 @@ namespace SDK.Api
         /// adsType is always empty here, so handlers that log it print nothing; param carries the
         /// placement string given when loading.
         /// </summary>
-        void IAdListener.onLoaded(string param1)
+        void IAdListener.onLoaded(string param)
         {
             AdListenerEventAgr e = new AdListenerEventAgr
             {
                 adsType = string.Empty,
-                param = param1,
+                param = param,
                 error = string.Empty
             };
             AdLoaded(this, e);
         }
 
-        void IAdListener.onError(string param1, string error1)
+        void IAdListener.onError(string param, string error)
         {
             AdListenerEventAgr e = new AdListenerEventAgr
             {
                 adsType = string.Empty,
-                param = param1,
-                error = error1
+                param = param,
+                error = error
             };
             AdError(this, e);
         }
 
-        void IAdListener.onDismissed(string param1)
+        void IAdListener.onDismissed(string param)
         {
             AdListenerEventAgr e = new AdListenerEventAgr
             {
                 adsType = string.Empty,
-                param = param1,
+                param = param,
                 error = string.Empty
             };
             AdDismissed(this, e);

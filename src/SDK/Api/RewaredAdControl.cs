@@ -57,12 +57,12 @@ namespace SDK.Api
         /// <summary>
         /// The native failure reports one string, placed in param; error stays empty.
         /// </summary>
-        void RAdListener.onRewardedVideoAdFailedToLoad(string param1)
+        void RAdListener.onRewardedVideoAdFailedToLoad(string param)
         {
             AdListenerEventAgr e = new AdListenerEventAgr
             {
                 adsType = string.Empty,
-                param = param1,
+                param = param,
                 error = string.Empty
             };
             AdRewardedVideoAdFailedToLoad(this, e);

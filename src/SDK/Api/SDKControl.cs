@@ -96,9 +96,9 @@ namespace SDK.Api
         private string GetPackageName()
         {
             AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject Activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
-            string str = Activity.Call<string>("getPackageName");
-            Activity.Dispose();
+            AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+            string str = activity.Call<string>("getPackageName");
+            activity.Dispose();
             jc.Dispose();
             return str;
         }
