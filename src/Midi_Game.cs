@@ -101,8 +101,7 @@ public InterstitialAdControl interAdControl;
     /// </summary>
     public void SetPin()
     {
-         var temp = DateTime.UtcNow - Convert.ToDateTime(PlayerPrefs.GetString("time_start"));
-        var countsec = (int)temp.TotalSeconds;
+        var countsec = (int)(DateTime.UtcNow - Convert.ToDateTime(PlayerPrefs.GetString("time_start"))).TotalSeconds;
         if (countsec>=120)
         {
             PlayerPrefs.SetString("time_start", System.DateTime.UtcNow.ToString());

@@ -32,11 +32,7 @@ namespace SDK.Android
 
         public string getRewardedAdsInfo()
 		{
-			string data = string.Empty;
-
-            data = ads.CallStatic<string>("getRewardedAdsInfo", activity);
-
-            return data;
+			return ads.CallStatic<string>("getRewardedAdsInfo", activity);
 		}
 
 		public void loadRewarded(string video_ads_id)

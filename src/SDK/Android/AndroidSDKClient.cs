@@ -78,25 +78,16 @@ namespace SDK.Android
         public bool isExitAdLoaded()
         {
             // Unlike the other calls, this one passes no activity.
-            bool isLoaded = ads.CallStatic<bool>("isExitAdLoaded");
-            return isLoaded;
+            return ads.CallStatic<bool>("isExitAdLoaded");
         }
         public string getMoreApp()
         {
-            string temp = string.Empty;
-
-            temp = ads.CallStatic<string>("getMoreApp", activity);
-
-            return temp;
+            return ads.CallStatic<string>("getMoreApp", activity);
         }
         public string getRatingDialog()
         {
            
-            string temp = string.Empty;
-
-            temp = ads.CallStatic<string>("getRatingDialog", activity);
-
-            return temp;
+            return ads.CallStatic<string>("getRatingDialog", activity);
         }
 
         
