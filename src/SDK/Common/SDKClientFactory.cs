@@ -15,22 +15,22 @@ namespace SDK.Common
 
 		public static SDKClient GetISDKClient(ISDKListener listener)
 		{
-			return IsAndroid ? (SDKClient)new AndroidSDKClient(listener) : new DummyClient(listener);
+			return IsAndroid ? new AndroidSDKClient(listener) : new DummyClient(listener);
 		}
 
 		public static IntertitialAdClient GetIAdClient(IAdListener listener)
 		{
-			return IsAndroid ? (IntertitialAdClient)new AndroidInterstitialAdClient(listener) : new DummyAdClient(listener);
+			return IsAndroid ? new AndroidInterstitialAdClient(listener) : new DummyAdClient(listener);
 		}
 
 		public static BannerAdClient GetIAdBannerClient()
 		{
-			return IsAndroid ? (BannerAdClient)new AndroidBannerAdClient() : new DummyBannerAdClient();
+			return IsAndroid ? new AndroidBannerAdClient() : new DummyBannerAdClient();
 		}
 
 		public static RewardedAdClient GetRewardedAdClient(RAdListener listener)
 		{
-			return IsAndroid ? (RewardedAdClient)new AndroidRewaredAdClient(listener) : new DummyRewardedAdClient(listener);
+			return IsAndroid ? new AndroidRewaredAdClient(listener) : new DummyRewardedAdClient(listener);
 		}
 	}
 
